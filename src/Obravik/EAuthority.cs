@@ -15,7 +15,11 @@ namespace Obravik
             /// <summary>
             /// 普通用户账户
             /// </summary>
-            User = 1
+            User = 1,
+            /// <summary>
+            /// 超级用户账户
+            /// </summary>
+            SuperUser = 2
         }
     }
 }

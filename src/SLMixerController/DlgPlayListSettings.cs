@@ -1,5 +1,5 @@
 using System;
-using SLMixerController.Source;
+using ControlProtocol = SLMixerController.Source.ControlProtocol;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
