@@ -8,6 +8,11 @@ namespace SLMixerController
         private DevComponents.DotNetBar.ButtonX btnEffect;
         private DevComponents.DotNetBar.ButtonX btnPlayList;
         private System.Windows.Forms.Label labUser;
+        private DevComponents.DotNetBar.ButtonX btnSendConfig;
+        private DevComponents.DotNetBar.ButtonX btnSetTime;
+        private DevComponents.DotNetBar.ButtonX btnFaderTest;
+        private System.Windows.Forms.NumericUpDown numFaderType;
+        private System.Windows.Forms.Label labConsole;
 
         protected override void Dispose(bool disposing)
         {
@@ -25,6 +30,12 @@ namespace SLMixerController
             this.btnEffect = new DevComponents.DotNetBar.ButtonX();
             this.btnPlayList = new DevComponents.DotNetBar.ButtonX();
             this.labUser = new System.Windows.Forms.Label();
+            this.btnSendConfig = new DevComponents.DotNetBar.ButtonX();
+            this.btnSetTime = new DevComponents.DotNetBar.ButtonX();
+            this.btnFaderTest = new DevComponents.DotNetBar.ButtonX();
+            this.numFaderType = new System.Windows.Forms.NumericUpDown();
+            this.labConsole = new System.Windows.Forms.Label();
+            ((System.ComponentModel.ISupportInitialize)(this.numFaderType)).BeginInit();
             this.SuspendLayout();
             // 
             // btnScreenSend
@@ -73,14 +84,67 @@ namespace SLMixerController
             this.labUser.Location = new System.Drawing.Point(30, 260);
             this.labUser.Name = "labUser";
             // 
+            // btnSendConfig
+            // 
+            this.btnSendConfig.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btnSendConfig.Location = new System.Drawing.Point(220, 30);
+            this.btnSendConfig.Name = "btnSendConfig";
+            this.btnSendConfig.Size = new System.Drawing.Size(138, 37);
+            this.btnSendConfig.TabIndex = 4;
+            this.btnSendConfig.Text = "发送配置";
+            this.btnSendConfig.Click += new System.EventHandler(this.btnSendConfig_Click);
+            // 
+            // btnSetTime
+            // 
+            this.btnSetTime.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btnSetTime.Location = new System.Drawing.Point(220, 85);
+            this.btnSetTime.Name = "btnSetTime";
+            this.btnSetTime.Size = new System.Drawing.Size(138, 37);
+            this.btnSetTime.TabIndex = 5;
+            this.btnSetTime.Text = "校准时间";
+            this.btnSetTime.Click += new System.EventHandler(this.btnSetTime_Click);
+            // 
+            // btnFaderTest
+            // 
+            this.btnFaderTest.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btnFaderTest.Location = new System.Drawing.Point(220, 140);
+            this.btnFaderTest.Name = "btnFaderTest";
+            this.btnFaderTest.Size = new System.Drawing.Size(138, 37);
+            this.btnFaderTest.TabIndex = 6;
+            this.btnFaderTest.Text = "推子测试";
+            this.btnFaderTest.Click += new System.EventHandler(this.btnFaderTest_Click);
+            // 
+            // numFaderType
+            // 
+            this.numFaderType.Location = new System.Drawing.Point(370, 147);
+            this.numFaderType.Maximum = new decimal(new int[] {
+            255,
+            0,
+            0,
+            0});
+            this.numFaderType.Name = "numFaderType";
+            this.numFaderType.Size = new System.Drawing.Size(60, 23);
+            this.numFaderType.TabIndex = 7;
+            // 
+            // labConsole
+            // 
+            this.labConsole.AutoSize = true;
+            this.labConsole.Location = new System.Drawing.Point(220, 260);
+            this.labConsole.Name = "labConsole";
+            // 
             // FrmMain
             // 
-            this.ClientSize = new System.Drawing.Size(420, 300);
+            this.ClientSize = new System.Drawing.Size(460, 300);
             this.Controls.Add(this.btnScreenSend);
             this.Controls.Add(this.btnScreenView);
             this.Controls.Add(this.btnEffect);
             this.Controls.Add(this.btnPlayList);
             this.Controls.Add(this.labUser);
+            this.Controls.Add(this.btnSendConfig);
+            this.Controls.Add(this.btnSetTime);
+            this.Controls.Add(this.btnFaderTest);
+            this.Controls.Add(this.numFaderType);
+            this.Controls.Add(this.labConsole);
             this.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
@@ -88,6 +152,7 @@ namespace SLMixerController
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "调音台控制程序";
             this.Load += new System.EventHandler(this.FrmMain_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.numFaderType)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -1,8 +1,11 @@
 using System;
+using System.Configuration;
 using System.IO;
+using System.Net;
 using System.Text;
 using System.Windows.Forms;
 using Obravik.User;
+using SLMixerController.Source.ControlProtocol;
 using XmlOperator;
 
 namespace SLMixerController
@@ -109,6 +112,73 @@ namespace SLMixerController
                 return;
             }
             labUser.Text = "当前用户：" + Operator.Name;
+            InitConsoleLink();
+        }
+
+        /// <summary>
+        /// 按App.config中的地址、端口或串口连接调音台
+        /// </summary>
+        private void InitConsoleLink()
+        {
+            string address = ConfigurationManager.AppSettings["ConsoleAddress"];
+            int port = int.Parse(ConfigurationManager.AppSettings["ConsolePort"]);
+            string serialPort = ConfigurationManager.AppSettings["SerialPort"];
+            CommandExcutor.Instance.Init(new IPEndPoint(IPAddress.Parse(address), port));
+            if (!string.IsNullOrEmpty(serialPort) && !CommandExcutor.Instance.Init(serialPort))
+            {
+                MessageBox.Show("串口" + serialPort + "无法打开!", "友情提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+            labConsole.Text = CommandExcutor.Ping(address) ? "调音台已开机" : "调音台未响应";
+        }
+
+        /// <summary>
+        /// 发送一条指令并提示结果
+        /// </summary>
+        private void SendCommand(ICommand cmd, string strSuccess)
+        {
+            this.Cursor = Cursors.WaitCursor;
+            string strMsg = string.Empty;
+            byte[] rt;
+            bool bReturn = CommandExcutor.Instance.Excute(cmd, out strMsg, out rt);
+            this.Cursor = Cursors.Default;
+            if (!bReturn)
+            {
+                if (strMsg != string.Empty)
+                {
+                    MessageBox.Show("通讯控制错误，" + strMsg, "友情提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                }
+                else
+                {
+                    MessageBox.Show("通讯控制错误! 返回指令不正确!", "友情提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                }
+            }
+            else
+            {
+                MessageBox.Show(strSuccess, "友情提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+        }
+
+        private void btnSendConfig_Click(object sender, EventArgs e)
+        {
+            if (Operator.Authority == EAuthority.User)
+            {
+                MessageBox.Show("您的操作权限不能修改发送设置!", "友情提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            byte[] data;
+            GetSettingDatas(out data);
+            SendCommand(new SendCofingDataCommond(data), "配置数据发送成功！");
+        }
+
+        private void btnSetTime_Click(object sender, EventArgs e)
+        {
+            DateTime now = DateTime.Now;
+            SendCommand(new SetTimeCommond(new byte[] { (byte)now.Hour, (byte)now.Minute, (byte)now.Second }), "时间校准成功！");
+        }
+
+        private void btnFaderTest_Click(object sender, EventArgs e)
+        {
+            SendCommand(new testFaderCommond((byte)numFaderType.Value), "推子测试指令发送成功！");
         }
 
         internal DlgScreenSettings CreateScreenSettings(bool bSendScreen)
