@@ -54,15 +54,13 @@ namespace SLMixerController
 
         public void Draw(Graphics g)
         {
-            using (Pen pen = new Pen(Color.Black))
-            {
-                g.DrawRectangle(pen, m_rect);
-            }
-            // The fill is painted after the outline, so it covers the outline wherever the two
-            // overlap.
             using (Brush brush = new SolidBrush(m_color))
             {
                 g.FillRectangle(brush, m_rect);
+            }
+            using (Pen pen = new Pen(Color.Black))
+            {
+                g.DrawRectangle(pen, m_rect);
             }
         }
 

@@ -534,8 +534,6 @@ namespace SLMixerController
                         RowModel.Rows[i].Cells[j].Enabled = false;
                     }
                 }
-                // The effect cell is disabled on every row, whatever the row check above decided.
-                RowModel.Rows[i].Cells[14].Enabled = false;
 			}
 		}
 

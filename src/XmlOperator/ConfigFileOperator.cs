@@ -373,11 +373,10 @@ namespace XmlOperator
 
                 // 找到对应节点并进行修改
                 System.Xml.XmlNode InputSignalsNode = null;
-                // This searches only the element being built in this loop. It finds a node only
-                // when signal.index equals an earlier num, and that earlier node is then dropped.
+                // This searches only the element being built in this loop, by the key it writes.
                 foreach (System.Xml.XmlNode node in InputSignalsX.ChildNodes)
                 {
-                    if (node.Attributes["index"].Value == signal.index.ToString())
+                    if (node.Attributes["index"].Value == num.ToString())
                     {
                         InputSignalsNode = node;
                         break;
