@@ -422,7 +422,7 @@ namespace XPTable.Models
             }
             else if (col.Editor != null)
             {
-                CellEditEventArgs args = new CellEditEventArgs(cell, row, column);
+                CellEditEventArgs args = new CellEditEventArgs(row);
                 if (BeginEditing != null)
                 {
                     BeginEditing(this, args);
@@ -495,18 +495,12 @@ namespace XPTable.Events
 {
     public class CellEditEventArgs : EventArgs
     {
-        public CellEditEventArgs(XPTable.Models.Cell cell, int row, int column)
+        public CellEditEventArgs(int row)
         {
-            Cell = cell;
             Row = row;
-            Column = column;
         }
 
-        public XPTable.Models.Cell Cell { get; private set; }
-
         public int Row { get; private set; }
-
-        public int Column { get; private set; }
 
         public bool Cancel { get; set; }
     }
