@@ -105,11 +105,13 @@ namespace SLMixerController
 
         private void FrmMain_Load(object sender, EventArgs e)
         {
-            DlgLogin dlg = new DlgLogin(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Users.config"));
-            if (dlg.ShowDialog(this) != DialogResult.OK)
+            using (DlgLogin dlg = new DlgLogin(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Users.config")))
             {
-                Close();
-                return;
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                {
+                    Close();
+                    return;
+                }
             }
             labUser.Text = "当前用户：" + Operator.Name;
             InitConsoleLink();
@@ -207,24 +209,36 @@ namespace SLMixerController
 
         private void btnScreenSend_Click(object sender, EventArgs e)
         {
-            CreateScreenSettings(true).ShowDialog(this);
+            using (DlgScreenSettings dlg = CreateScreenSettings(true))
+            {
+                dlg.ShowDialog(this);
+            }
         }
 
         private void btnScreenView_Click(object sender, EventArgs e)
         {
-            CreateScreenSettings(false).ShowDialog(this);
+            using (DlgScreenSettings dlg = CreateScreenSettings(false))
+            {
+                dlg.ShowDialog(this);
+            }
         }
 
         private void btnEffect_Click(object sender, EventArgs e)
         {
-            CreateEffectSettings().ShowDialog(this);
+            using (DlgEffectSettings dlg = CreateEffectSettings())
+            {
+                dlg.ShowDialog(this);
+            }
             // 效果参数在对话框中修改，关闭后保存
             SaveCongig();
         }
 
         private void btnPlayList_Click(object sender, EventArgs e)
         {
-            new DlgPlayListSettings().ShowDialog(this);
+            using (DlgPlayListSettings dlg = new DlgPlayListSettings())
+            {
+                dlg.ShowDialog(this);
+            }
         }
     }
 }
