@@ -172,8 +172,10 @@ namespace SLMixerController
             m_itemList[2].Location = GetPoint((EffectSettingsInfo[Index].Point3InValue - 90), (EffectSettingsInfo[Index].Point3OutValue - 113));//(-40, -40)
             m_itemList[3].Location = GetPoint((EffectSettingsInfo[Index].Point4InValue - 90), (EffectSettingsInfo[Index].Point4OutValue - 113));//(0, 0)
             m_itemList[4].Location = GetPoint((EffectSettingsInfo[Index].Point5InValue - 90), (EffectSettingsInfo[Index].Point5OutValue - 113));//(6, 0)
-            StartTime.Value = EffectSettingsInfo[Index].StartTime;
+            // The release time goes first, so a start time above the previous release time is not
+            // pulled below it.
             FreeTime.Value = EffectSettingsInfo[Index].FreeTime;
+            StartTime.Value = EffectSettingsInfo[Index].StartTime;
 
             pictureBox1.Invalidate();
         }
@@ -492,10 +494,10 @@ namespace SLMixerController
                     data[i * 14 + 48 + 3] = 53;
                     data[i * 14 + 48 + 4] = 50;
                     data[i * 14 + 48 + 5] = 73;
-                    data[i * 14 + 48 + 6] = 80;
-                    data[i * 14 + 48 + 7] = 103;
+                    data[i * 14 + 48 + 6] = 90;
+                    data[i * 14 + 48 + 7] = 113;
                     data[i * 14 + 48 + 8] = 96;
-                    data[i * 14 + 48 + 9] = 119;
+                    data[i * 14 + 48 + 9] = 113;
                     data[i * 14 + 48 + 10] = 0;
                     data[i * 14 + 48 + 11] = 72;
                     data[i * 14 + 48 + 12] = 0x03;
@@ -602,8 +604,8 @@ namespace SLMixerController
             m_itemList[2].Location = GetPoint(-40, -40);
             m_itemList[3].Location = GetPoint(0, 0);
             m_itemList[4].Location = GetPoint(6, 0);
-            StartTime.Value = 72;
             FreeTime.Value = 868;
+            StartTime.Value = 72;
             pictureBox1.Invalidate();
         }
 
@@ -711,8 +713,8 @@ namespace SLMixerController
             m_itemList[2].Location = GetPoint(-40, -40);
             m_itemList[3].Location = GetPoint(0, 0);
             m_itemList[4].Location = GetPoint(6, 0);
-            StartTime.Value = 72;
             FreeTime.Value = 868;
+            StartTime.Value = 72;
             pictureBox1.Invalidate();
         }
 

@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading.Tasks;
+using System.Windows.Forms;
+using Obravik.User;
 using SLMixerController.Source.ControlProtocol;
 using XmlOperator;
 using Xunit;
@@ -16,6 +19,22 @@ namespace SLMixerController.Tests
         /// frame with the given marker (FA, F4), or stays silent when the marker is 0.
         /// </summary>
         private static bool Send(ICommand cmd, byte marker, List<byte[]> frames, out string error)
+        {
+            bool result = false;
+            string message = null;
+            Answer(marker, frames, () =>
+            {
+                byte[] received;
+                result = CommandExcutor.Instance.Excute(cmd, out message, out received);
+            });
+            error = message;
+            return result;
+        }
+
+        /// <summary>
+        /// Runs send with the program's executor pointed at that UDP peer.
+        /// </summary>
+        private static void Answer(byte marker, List<byte[]> frames, Action send)
         {
             using (UdpClient peer = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
             {
@@ -47,9 +66,24 @@ namespace SLMixerController.Tests
                     }
                 });
                 CommandExcutor.Instance.Init((IPEndPoint)peer.Client.LocalEndPoint);
-                byte[] received;
-                return CommandExcutor.Instance.Excute(cmd, out error, out received);
+                send();
             }
+        }
+
+        [Fact]
+        public void BlankEffectPresetsAreSentWithTheCurveTheyShow()
+        {
+            ConfigFileOperator.Instance.Init();
+            FrmMain.Operator = new SlvUser(EAuthority.Admin, "super", "1234");
+            List<byte[]> frames = new List<byte[]>();
+            using (DlgEffectSettings dlg = new FrmMain().CreateEffectSettings())
+            {
+                dlg.Show();
+                Answer(0xFA, frames, () => TestHelpers.CloseMessageBoxes(TestHelpers.Field<Button>(dlg, "btnSave").PerformClick));
+                dlg.Close();
+            }
+            // Preset 2 is blank in the settings: its curve ends at (0, 0) and (6, 0), as 恢复缺省值 sets it.
+            Assert.Equal(new byte[] { 0, 23, 30, 53, 50, 73, 90, 113, 96, 113, 0, 72, 0x03, 0x64 }, frames[0].Skip(3 + 48 + 14).Take(14));
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System.Text;
 using System.Windows.Forms;
+using Obravik.User;
 using XmlOperator;
 using XPTable.Models;
 using Xunit;
@@ -85,6 +86,26 @@ namespace SLMixerController.Tests
                 Assert.Equal(6, TestHelpers.Field<TrackBar>(dlg, "tbAudioGain1").Value);
                 Assert.Equal("62HZ", TestHelpers.Field<Label>(dlg, "labFrequency1").Text);
                 Assert.Equal("主持人1", TestHelpers.Field<ComboBox>(dlg, "cmbMaster1").Text);
+                dlg.Close();
+            }
+        }
+
+        [Fact]
+        public void EffectPresetShowsItsOwnTimes()
+        {
+            ConfigFileOperator.Instance.Init();
+            FrmMain.Operator = new SlvUser(EAuthority.Admin, "super", "1234");
+            FrmMain main = new FrmMain();
+            main.m_settings.m_EffectSettings[1].DirectPass = 1;
+            main.m_settings.m_EffectSettings[1].StartTime = 1000;
+            main.m_settings.m_EffectSettings[1].FreeTime = 2000;
+            using (DlgEffectSettings dlg = main.CreateEffectSettings())
+            {
+                dlg.Show();
+                // 效果1 releases at 868, below 效果2's start.
+                TestHelpers.Field<Button>(dlg, "btnEffect2").PerformClick();
+                Assert.Equal(1000, TestHelpers.Field<NumericUpDown>(dlg, "StartTime").Value);
+                Assert.Equal(2000, TestHelpers.Field<NumericUpDown>(dlg, "FreeTime").Value);
                 dlg.Close();
             }
         }
