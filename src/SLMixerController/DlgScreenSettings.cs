@@ -709,9 +709,9 @@ namespace SLMixerController
             lbBus4.Text = ScreenConfig.m_BusSettings.CtrlAudioGain.ToString();
             cmbSyncMode.SelectedValue=ScreenConfig.m_BusSettings.SyncMode;
 
-            // Talkback lists are rebuilt from the scene's own inputs. Here the IDs are signal
-            // addresses, and the selections come from m_TalkBackSettings in the order host 1, host
-            // 2, hotline, director.
+            // Talkback lists are rebuilt from the scene's own inputs. As in InitTalkBackData the IDs
+            // are fader addresses, and the selections come from m_TalkBackSettings in the order host
+            // 1, host 2, hotline, director.
             if (ScreenConfig.FaderSettings != null)
             {
                 alMaster1.Clear();
@@ -725,13 +725,13 @@ namespace SLMixerController
                     {
                         if (ScreenConfig.FaderSettings[i].SignalType == 3)
                         {
-                            alMaster1.Add(new ComboxData(ScreenConfig.FaderSettings[i].SignalAddress, ScreenConfig.FaderSettings[i].SignalName));
-                            alMaster2.Add(new ComboxData(ScreenConfig.FaderSettings[i].SignalAddress, ScreenConfig.FaderSettings[i].SignalName));
+                            alMaster1.Add(new ComboxData(ScreenConfig.FaderSettings[i].FaderAddress, ScreenConfig.FaderSettings[i].SignalName));
+                            alMaster2.Add(new ComboxData(ScreenConfig.FaderSettings[i].FaderAddress, ScreenConfig.FaderSettings[i].SignalName));
                         }
                         else
                         {
-                            alOther1.Add(new ComboxData(ScreenConfig.FaderSettings[i].SignalAddress, ScreenConfig.FaderSettings[i].SignalName));
-                            alOther2.Add(new ComboxData(ScreenConfig.FaderSettings[i].SignalAddress, ScreenConfig.FaderSettings[i].SignalName));
+                            alOther1.Add(new ComboxData(ScreenConfig.FaderSettings[i].FaderAddress, ScreenConfig.FaderSettings[i].SignalName));
+                            alOther2.Add(new ComboxData(ScreenConfig.FaderSettings[i].FaderAddress, ScreenConfig.FaderSettings[i].SignalName));
                         }
                     }
                 }

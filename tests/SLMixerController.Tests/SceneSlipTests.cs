@@ -30,6 +30,24 @@ namespace SLMixerController.Tests
         }
 
         [Fact]
+        public void SceneViewSelectsTheStoredTalkback()
+        {
+            ConfigFileOperator.Instance.Init();
+            FrmMain main = new FrmMain();
+            // Sending a scene stores the inputs and the talkback bytes, which are fader addresses.
+            main.m_settings.m_ScreenConfig1.FaderSettings = main.m_settings.m_InputSettings;
+            main.m_settings.m_ScreenConfig1.m_TalkBackSettings = main.m_settings.m_TalkBackSettings;
+            using (DlgScreenSettings dlg = main.CreateScreenSettings(false))
+            {
+                dlg.Show();
+                Assert.Equal("主持人1", TestHelpers.Field<ComboBox>(dlg, "cmbMaster1").Text);
+                Assert.Equal("热线1", TestHelpers.Field<ComboBox>(dlg, "cmbHotLine").Text);
+                Assert.Equal("热线2", TestHelpers.Field<ComboBox>(dlg, "cmbCtrl").Text);
+                dlg.Close();
+            }
+        }
+
+        [Fact]
         public void OnlyMicRowsEditTheirEffect()
         {
             ConfigFileOperator.Instance.Init();
