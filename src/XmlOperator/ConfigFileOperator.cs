@@ -234,10 +234,10 @@ namespace XmlOperator
                         break;
                     }
                 }
-                // Each replacement is appended, so document order ends up following write order.
-                // GetOutputSettings fills its array in document order, not by the index attribute.
-                if (outnode != null) outroot.RemoveChild(outnode);
-                outroot.AppendChild(outid);
+                // Each replacement takes the old entry's place, because GetOutputSettings fills its
+                // array in document order, not by the index attribute.
+                if (outnode != null) outroot.ReplaceChild(outid, outnode);
+                else outroot.AppendChild(outid);
             }
 
             return true;
@@ -798,8 +798,8 @@ namespace XmlOperator
                 return false;
             }
 
-            // m_xmlBase isn't checked for null, and Configuration/InputDefine must exist. The
-            // replace-then-append order matters because GetInputDefine reads in document order.
+            // m_xmlBase isn't checked for null, and Configuration/InputDefine must exist. Each
+            // entry is replaced in place because GetInputDefine reads in document order.
             for (int i = 0; i < outputs.Length; ++i)
             {
                 // 创建输入定义项
@@ -822,8 +822,8 @@ namespace XmlOperator
                         break;
                     }
                 }
-                if (outnode != null) outroot.RemoveChild(outnode);
-                outroot.AppendChild(outid);
+                if (outnode != null) outroot.ReplaceChild(outid, outnode);
+                else outroot.AppendChild(outid);
             }
 
             return true;
@@ -901,8 +901,8 @@ namespace XmlOperator
                         break;
                     }
                 }
-                if (outnode != null) outroot.RemoveChild(outnode);
-                outroot.AppendChild(outid);
+                if (outnode != null) outroot.ReplaceChild(outid, outnode);
+                else outroot.AppendChild(outid);
             }
 
             return true;
@@ -979,8 +979,8 @@ namespace XmlOperator
                         break;
                     }
                 }
-                if (outnode != null) outroot.RemoveChild(outnode);
-                outroot.AppendChild(outid);
+                if (outnode != null) outroot.ReplaceChild(outid, outnode);
+                else outroot.AppendChild(outid);
             }
 
             return true;
@@ -1059,8 +1059,8 @@ namespace XmlOperator
                         break;
                     }
                 }
-                if (outnode != null) outroot.RemoveChild(outnode);
-                outroot.AppendChild(outid);
+                if (outnode != null) outroot.ReplaceChild(outid, outnode);
+                else outroot.AppendChild(outid);
             }
 
             return true;

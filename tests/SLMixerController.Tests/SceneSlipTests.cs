@@ -30,6 +30,19 @@ namespace SLMixerController.Tests
         }
 
         [Fact]
+        public void OutputTypesKeepTheirSlotsAfterAShortWrite()
+        {
+            ConfigFileOperator cfg = ConfigFileOperator.Instance;
+            cfg.Init();
+            Assert.True(cfg.OutputSettings_Set(new[] { 9, 8 }));
+
+            int[] outputs;
+            Assert.True(cfg.GetOutputSettings(out outputs));
+            Assert.Equal(new[] { 9, 8, 3, 4 }, outputs.Take(4));
+            cfg.Init();
+        }
+
+        [Fact]
         public void SceneViewSelectsTheStoredTalkback()
         {
             ConfigFileOperator.Instance.Init();
