@@ -31,7 +31,7 @@ namespace SLMixerController
             catch
             {
                 // A missing or unreadable list leaves the document null, and PlayListLoad then
-                // returns false.
+                // returns false. PlayListSave starts a new list.
                 m_xmlPlaylist = null;
             }
         }
@@ -150,6 +150,11 @@ namespace SLMixerController
         {
             // Row i is stored as the Program with index i+1, replacing one with the same index.
             // Programs with higher indexes stay in the file.
+            if (m_xmlPlaylist == null)
+            {
+                m_xmlPlaylist = new XmlDocument();
+                m_xmlPlaylist.AppendChild(m_xmlPlaylist.CreateElement("PlayList"));
+            }
             for (int i = 0; i < RowModel.Rows.Count; i++)
             {
                 int iIndex = i + 1;
@@ -204,7 +209,7 @@ namespace SLMixerController
                     LayerNode = xNode;
                 }
 
-                if (LayerNode != null)
+                if (LayerNode == xNode)
                 {
                     iloadLIndex++;
                     XPTable.Models.Row row = new XPTable.Models.Row();

@@ -1,3 +1,4 @@
+using System.IO;
 using XPTable.Models;
 using Xunit;
 
@@ -8,6 +9,8 @@ namespace SLMixerController.Tests
         [Fact]
         public void SavedPlayListIsLoadedBack()
         {
+            // On a first run there is no list file yet.
+            File.Delete(Path.Combine(Path.GetDirectoryName(typeof(DlgPlayListSettings).Assembly.Location), "PlayList.lst"));
             using (DlgPlayListSettings dlg = new DlgPlayListSettings())
             {
                 TableModel rows = TestHelpers.Field<TableModel>(dlg, "RowModel");
