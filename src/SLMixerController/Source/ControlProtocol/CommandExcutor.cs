@@ -62,8 +62,12 @@ namespace SLMixerController.Source.ControlProtocol
         /// </summary>
         public bool Init(IPEndPoint ipEP)
         {
+            // A second Init releases the socket and event of the first, and keeps the lock that
+            // callers already wait on.
+            if (m_socket != null) m_socket.Close();
+            if (m_evt_done != null) m_evt_done.Close();
             m_evt_done = new ManualResetEvent(false);
-            _mux = new object();
+            if (_mux == null) _mux = new object();
 
             try
             {
@@ -94,7 +98,7 @@ namespace SLMixerController.Source.ControlProtocol
         {
             try
             {
-                _mux = new object();
+                if (_mux == null) _mux = new object();
                 if (sPort != null && sPort.IsOpen)
                 {
                     sPort.Close();
@@ -192,12 +196,20 @@ namespace SLMixerController.Source.ControlProtocol
                     {
                         try
                         {
-                            m_socket.ReceiveTimeout = cmd.TimeOut;
-
                             if (sPort == null)
+                            {
+                                m_socket.ReceiveTimeout = cmd.TimeOut;
                                 nReceive = (int)m_socket.Receive(buffer);
+                            }
                             else
-                                nReceive = sPort.Read(buffer, 0, sPort.BytesToRead);
+                            {
+                                // Waits up to the command's timeout for the reply to start, then
+                                // gives the rest of it the same 20 ms as after the write.
+                                sPort.ReadTimeout = cmd.TimeOut;
+                                nReceive = sPort.Read(buffer, 0, 1);
+                                Thread.Sleep(20);
+                                nReceive += sPort.Read(buffer, 1, sPort.BytesToRead);
+                            }
                             // ReceivedData keeps the last read, even when it was not a matching
                             // reply.
                             ReceivedData = new byte[nReceive];
