@@ -115,23 +115,23 @@ namespace XmlOperator
 
             // 找到对应节点并进行修改
 
-            System.Xml.XmlNode altarNode = m_xmlBase.SelectSingleNode("Configuration/InputSettings");
+            System.Xml.XmlNode parentNode = m_xmlBase.SelectSingleNode("Configuration/InputSettings");
 
             // Configuration/InputSettings must already exist in the file. Every child of it must
             // be an element with an index attribute, or this lookup throws.
-            System.Xml.XmlNode cageNode = null;
-            foreach (System.Xml.XmlNode node in altarNode.ChildNodes)
+            System.Xml.XmlNode oldNode = null;
+            foreach (System.Xml.XmlNode node in parentNode.ChildNodes)
             {
                 if (node.Attributes["index"].Value == signal.index.ToString())
                 {
-                    cageNode = node;
+                    oldNode = node;
                     break;
                 }
             }
             // The new node goes to the end of the section, not into the old node's place.
             // InputSettings readers key on the index attribute, so order doesn't matter for them.
-            if (cageNode != null) altarNode.RemoveChild(cageNode);
-                altarNode.AppendChild(signalX);
+            if (oldNode != null) parentNode.RemoveChild(oldNode);
+                parentNode.AppendChild(signalX);
            
 
             return true;
@@ -569,20 +569,20 @@ namespace XmlOperator
                     {
                         try
                         {
-                            CInputScreen tempint = new CInputScreen();
-                            tempint.index = j;
-                            tempint.PlayON = Convert.ToBoolean(tmp.ChildNodes[0].InnerText);
-                            tempint.HotLineOn = Convert.ToBoolean(tmp.ChildNodes[1].InnerText);
-                            tempint.AuxOn = Convert.ToBoolean(tmp.ChildNodes[2].InnerText);
-                            tempint.Settings = Convert.ToBoolean(tmp.ChildNodes[3].InnerText);
-                            tempint.PreListen = Convert.ToBoolean(tmp.ChildNodes[4].InnerText);
+                            CInputScreen fader = new CInputScreen();
+                            fader.index = j;
+                            fader.PlayON = Convert.ToBoolean(tmp.ChildNodes[0].InnerText);
+                            fader.HotLineOn = Convert.ToBoolean(tmp.ChildNodes[1].InnerText);
+                            fader.AuxOn = Convert.ToBoolean(tmp.ChildNodes[2].InnerText);
+                            fader.Settings = Convert.ToBoolean(tmp.ChildNodes[3].InnerText);
+                            fader.PreListen = Convert.ToBoolean(tmp.ChildNodes[4].InnerText);
                             // Convert.ToBoolean accepts the "True"/"False" text that
                             // Convert.ToString(bool) writes. Any other text skips the whole entry.
-                            tempint.ChannelOn = Convert.ToBoolean(tmp.ChildNodes[5].InnerText);
+                            fader.ChannelOn = Convert.ToBoolean(tmp.ChildNodes[5].InnerText);
 
-                            tempint.Effect = tmp.ChildNodes[6].InnerText;
+                            fader.Effect = tmp.ChildNodes[6].InnerText;
                           
-                            tempInputScreen[j] = tempint;
+                            tempInputScreen[j] = fader;
                             j++;
                         }
                         catch
@@ -744,15 +744,15 @@ namespace XmlOperator
             BusConfigX.AppendChild(outid);
 
             // 找到对应节点并进行修改
-            System.Xml.XmlNode altarNode = m_xmlBase.SelectSingleNode("Configuration");
+            System.Xml.XmlNode parentNode = m_xmlBase.SelectSingleNode("Configuration");
 
             // The whole BusSettings node is replaced, and the new one is appended as the last
             // child of Configuration. m_xmlBase isn't checked for null here, and Configuration
             // must exist.
-            System.Xml.XmlNode cageNode = m_xmlBase.SelectSingleNode("Configuration/BusSettings");
+            System.Xml.XmlNode oldNode = m_xmlBase.SelectSingleNode("Configuration/BusSettings");
 
-            if (cageNode != null) altarNode.RemoveChild(cageNode);
-            altarNode.AppendChild(BusConfigX);
+            if (oldNode != null) parentNode.RemoveChild(oldNode);
+            parentNode.AppendChild(BusConfigX);
 
 
             return true;
@@ -1105,9 +1105,9 @@ namespace XmlOperator
         /// <summary>
         /// 将音效的XML添加到EffectSettings中
         /// </summary>
-        /// <param name="signal">要添加的音效设置</param>
+        /// <param name="effect">要添加的音效设置</param>
         /// <returns>是否成功添加</returns>
-        public bool EffectSettings_SetEffect(CEffect signal)
+        public bool EffectSettings_SetEffect(CEffect effect)
         {
             // 如果文档elements为空 返回
             if (m_xmlBase == null)
@@ -1118,54 +1118,54 @@ namespace XmlOperator
             }
 
             // 音效的XML格式
-            System.Xml.XmlElement signalX = m_xmlBase.CreateElement("Effect");
-            signalX.SetAttribute("index", Convert.ToString(signal.index));
+            System.Xml.XmlElement effectX = m_xmlBase.CreateElement("Effect");
+            effectX.SetAttribute("index", Convert.ToString(effect.index));
             // The attribute names (Reg1DbValue and so on) differ from the property names. Reading
             // is by attribute name, so a rename must be made in both methods.
-            signalX.SetAttribute("Reg1DbValue", Convert.ToString(signal.Registry1DbValue));
-            signalX.SetAttribute("Reg1FreqValue", Convert.ToString(signal.Registry1FreqValue));
-            signalX.SetAttribute("Reg2DbValue", Convert.ToString(signal.Registry2DbValue));
-            signalX.SetAttribute("Reg2FreqValue", Convert.ToString(signal.Registry2FreqValue));
-            signalX.SetAttribute("Reg3DbValue", Convert.ToString(signal.Registry3DbValue));
-            signalX.SetAttribute("Reg3FreqValue", Convert.ToString(signal.Registry3FreqValue));
-            signalX.SetAttribute("Reg4DbValue", Convert.ToString(signal.Registry4DbValue));
-            signalX.SetAttribute("Reg4FreqValue", Convert.ToString(signal.Registry4FreqValue));
-            signalX.SetAttribute("Reg5DbValue", Convert.ToString(signal.Registry5DbValue));
-            signalX.SetAttribute("Reg5FreqValue", Convert.ToString(signal.Registry5FreqValue));
+            effectX.SetAttribute("Reg1DbValue", Convert.ToString(effect.Registry1DbValue));
+            effectX.SetAttribute("Reg1FreqValue", Convert.ToString(effect.Registry1FreqValue));
+            effectX.SetAttribute("Reg2DbValue", Convert.ToString(effect.Registry2DbValue));
+            effectX.SetAttribute("Reg2FreqValue", Convert.ToString(effect.Registry2FreqValue));
+            effectX.SetAttribute("Reg3DbValue", Convert.ToString(effect.Registry3DbValue));
+            effectX.SetAttribute("Reg3FreqValue", Convert.ToString(effect.Registry3FreqValue));
+            effectX.SetAttribute("Reg4DbValue", Convert.ToString(effect.Registry4DbValue));
+            effectX.SetAttribute("Reg4FreqValue", Convert.ToString(effect.Registry4FreqValue));
+            effectX.SetAttribute("Reg5DbValue", Convert.ToString(effect.Registry5DbValue));
+            effectX.SetAttribute("Reg5FreqValue", Convert.ToString(effect.Registry5FreqValue));
 
-            signalX.SetAttribute("AudioGain", Convert.ToString(signal.AudioGain));
-            signalX.SetAttribute("DirectPass", Convert.ToString(signal.DirectPass));
-            signalX.SetAttribute("Point1InValue", Convert.ToString(signal.Point1InValue));
-            signalX.SetAttribute("Point1OutValue", Convert.ToString(signal.Point1OutValue));
-            signalX.SetAttribute("Point2InValue", Convert.ToString(signal.Point2InValue));
-            signalX.SetAttribute("Point2OutValue", Convert.ToString(signal.Point2OutValue));
+            effectX.SetAttribute("AudioGain", Convert.ToString(effect.AudioGain));
+            effectX.SetAttribute("DirectPass", Convert.ToString(effect.DirectPass));
+            effectX.SetAttribute("Point1InValue", Convert.ToString(effect.Point1InValue));
+            effectX.SetAttribute("Point1OutValue", Convert.ToString(effect.Point1OutValue));
+            effectX.SetAttribute("Point2InValue", Convert.ToString(effect.Point2InValue));
+            effectX.SetAttribute("Point2OutValue", Convert.ToString(effect.Point2OutValue));
 
-            signalX.SetAttribute("Point3InValue", Convert.ToString(signal.Point3InValue));
-            signalX.SetAttribute("Point3OutValue", Convert.ToString(signal.Point3OutValue));
-            signalX.SetAttribute("Point4InValue", Convert.ToString(signal.Point4InValue));
-            signalX.SetAttribute("Point4OutValue", Convert.ToString(signal.Point4OutValue));
-            signalX.SetAttribute("Point5InValue", Convert.ToString(signal.Point5InValue));
-            signalX.SetAttribute("Point5OutValue", Convert.ToString(signal.Point5OutValue));
+            effectX.SetAttribute("Point3InValue", Convert.ToString(effect.Point3InValue));
+            effectX.SetAttribute("Point3OutValue", Convert.ToString(effect.Point3OutValue));
+            effectX.SetAttribute("Point4InValue", Convert.ToString(effect.Point4InValue));
+            effectX.SetAttribute("Point4OutValue", Convert.ToString(effect.Point4OutValue));
+            effectX.SetAttribute("Point5InValue", Convert.ToString(effect.Point5InValue));
+            effectX.SetAttribute("Point5OutValue", Convert.ToString(effect.Point5OutValue));
 
-            signalX.SetAttribute("StartTime", Convert.ToString(signal.StartTime));
-            signalX.SetAttribute("FreeTime", Convert.ToString(signal.FreeTime));
+            effectX.SetAttribute("StartTime", Convert.ToString(effect.StartTime));
+            effectX.SetAttribute("FreeTime", Convert.ToString(effect.FreeTime));
 
           // 找到对应节点并进行修改
-            System.Xml.XmlNode altarNode = m_xmlBase.SelectSingleNode("Configuration/EffectSettings");
+            System.Xml.XmlNode parentNode = m_xmlBase.SelectSingleNode("Configuration/EffectSettings");
 
-            System.Xml.XmlNode cageNode = null;
-            foreach (System.Xml.XmlNode node in altarNode.ChildNodes)
+            System.Xml.XmlNode oldNode = null;
+            foreach (System.Xml.XmlNode node in parentNode.ChildNodes)
             {
-                if (node.Attributes["index"].Value == signal.index.ToString())
+                if (node.Attributes["index"].Value == effect.index.ToString())
                 {
-                    cageNode = node;
+                    oldNode = node;
                     break;
                 }
             }
             // The replacement is appended at the end. EffectSettings_GetAllEffects keys on the
             // index attribute, so order doesn't matter.
-            if (cageNode != null) altarNode.RemoveChild(cageNode);
-            altarNode.AppendChild(signalX);
+            if (oldNode != null) parentNode.RemoveChild(oldNode);
+            parentNode.AppendChild(effectX);
 
 
             return true;
@@ -1197,41 +1197,41 @@ namespace XmlOperator
                 try
                 {
                     // 缓存遍历到的节点
-                    CEffect signal = new CEffect();
-                    signal.index = Convert.ToInt32(tmp.Attributes["index"].Value);
+                    CEffect effect = new CEffect();
+                    effect.index = Convert.ToInt32(tmp.Attributes["index"].Value);
                     // Db values and the gain parse as sbyte (-128..127), and frequency, pass and
                     // point values as byte (0–255). Any missing attribute or out-of-range value
                     // skips the whole effect.
-                    signal.Registry1DbValue = Convert.ToSByte(tmp.Attributes["Reg1DbValue"].Value);
-                    signal.Registry1FreqValue = Convert.ToByte(tmp.Attributes["Reg1FreqValue"].Value);
-                    signal.Registry2DbValue = Convert.ToSByte(tmp.Attributes["Reg2DbValue"].Value);
-                    signal.Registry2FreqValue = Convert.ToByte(tmp.Attributes["Reg2FreqValue"].Value);
-                    signal.Registry3DbValue = Convert.ToSByte(tmp.Attributes["Reg3DbValue"].Value);
-                    signal.Registry3FreqValue = Convert.ToByte(tmp.Attributes["Reg3FreqValue"].Value);
-                    signal.Registry4DbValue = Convert.ToSByte(tmp.Attributes["Reg4DbValue"].Value);
-                    signal.Registry4FreqValue = Convert.ToByte(tmp.Attributes["Reg4FreqValue"].Value);
-                    signal.Registry5DbValue = Convert.ToSByte(tmp.Attributes["Reg5DbValue"].Value);
-                    signal.Registry5FreqValue = Convert.ToByte(tmp.Attributes["Reg5FreqValue"].Value);
+                    effect.Registry1DbValue = Convert.ToSByte(tmp.Attributes["Reg1DbValue"].Value);
+                    effect.Registry1FreqValue = Convert.ToByte(tmp.Attributes["Reg1FreqValue"].Value);
+                    effect.Registry2DbValue = Convert.ToSByte(tmp.Attributes["Reg2DbValue"].Value);
+                    effect.Registry2FreqValue = Convert.ToByte(tmp.Attributes["Reg2FreqValue"].Value);
+                    effect.Registry3DbValue = Convert.ToSByte(tmp.Attributes["Reg3DbValue"].Value);
+                    effect.Registry3FreqValue = Convert.ToByte(tmp.Attributes["Reg3FreqValue"].Value);
+                    effect.Registry4DbValue = Convert.ToSByte(tmp.Attributes["Reg4DbValue"].Value);
+                    effect.Registry4FreqValue = Convert.ToByte(tmp.Attributes["Reg4FreqValue"].Value);
+                    effect.Registry5DbValue = Convert.ToSByte(tmp.Attributes["Reg5DbValue"].Value);
+                    effect.Registry5FreqValue = Convert.ToByte(tmp.Attributes["Reg5FreqValue"].Value);
 
-                    signal.AudioGain = Convert.ToSByte(tmp.Attributes["AudioGain"].Value);
-                    signal.DirectPass = Convert.ToByte(tmp.Attributes["DirectPass"].Value);
-                    signal.Point1InValue = Convert.ToByte(tmp.Attributes["Point1InValue"].Value);
-                    signal.Point1OutValue = Convert.ToByte(tmp.Attributes["Point1OutValue"].Value);
-                    signal.Point2InValue = Convert.ToByte(tmp.Attributes["Point2InValue"].Value);
-                    signal.Point2OutValue = Convert.ToByte(tmp.Attributes["Point2OutValue"].Value);
-                    signal.Point3InValue = Convert.ToByte(tmp.Attributes["Point3InValue"].Value);
-                    signal.Point3OutValue = Convert.ToByte(tmp.Attributes["Point3OutValue"].Value);
-                    signal.Point4InValue = Convert.ToByte(tmp.Attributes["Point4InValue"].Value);
-                    signal.Point4OutValue = Convert.ToByte(tmp.Attributes["Point4OutValue"].Value);
-                    signal.Point5InValue = Convert.ToByte(tmp.Attributes["Point5InValue"].Value);
-                    signal.Point5OutValue = Convert.ToByte(tmp.Attributes["Point5OutValue"].Value);
+                    effect.AudioGain = Convert.ToSByte(tmp.Attributes["AudioGain"].Value);
+                    effect.DirectPass = Convert.ToByte(tmp.Attributes["DirectPass"].Value);
+                    effect.Point1InValue = Convert.ToByte(tmp.Attributes["Point1InValue"].Value);
+                    effect.Point1OutValue = Convert.ToByte(tmp.Attributes["Point1OutValue"].Value);
+                    effect.Point2InValue = Convert.ToByte(tmp.Attributes["Point2InValue"].Value);
+                    effect.Point2OutValue = Convert.ToByte(tmp.Attributes["Point2OutValue"].Value);
+                    effect.Point3InValue = Convert.ToByte(tmp.Attributes["Point3InValue"].Value);
+                    effect.Point3OutValue = Convert.ToByte(tmp.Attributes["Point3OutValue"].Value);
+                    effect.Point4InValue = Convert.ToByte(tmp.Attributes["Point4InValue"].Value);
+                    effect.Point4OutValue = Convert.ToByte(tmp.Attributes["Point4OutValue"].Value);
+                    effect.Point5InValue = Convert.ToByte(tmp.Attributes["Point5InValue"].Value);
+                    effect.Point5OutValue = Convert.ToByte(tmp.Attributes["Point5OutValue"].Value);
 
                     // The times parse as Int32. Failures here also drop the whole effect, and the
                     // method still returns true.
-                    signal.StartTime = Convert.ToInt32(tmp.Attributes["StartTime"].Value);
-                    signal.FreeTime = Convert.ToInt32(tmp.Attributes["FreeTime"].Value);
+                    effect.StartTime = Convert.ToInt32(tmp.Attributes["StartTime"].Value);
+                    effect.FreeTime = Convert.ToInt32(tmp.Attributes["FreeTime"].Value);
 
-                    list[signal.index] = signal;
+                    list[effect.index] = effect;
                     j++;
                 }
                 catch

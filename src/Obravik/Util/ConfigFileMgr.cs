@@ -145,8 +145,8 @@ namespace Obravik.Util
             for (int i = 0; i < m_userList.Count; i++)
             {
                 SlvUser item = m_userList[i] as SlvUser;
-                string vv = GetMd5Code(oldUser.Password);
-                if (oldUser.Name == item.Name && vv == item.Password)
+                string pwd = GetMd5Code(oldUser.Password);
+                if (oldUser.Name == item.Name && pwd == item.Password)
                 {
                     oldUser.Authority = item.Authority;
                     return true;
