@@ -42,16 +42,16 @@ namespace SLMixerController
             Frequency++;
             switch (Frequency)
             {
-                case 1: f1.Text =  31.ToString()+"HZ"; break;
-                case 2: f1.Text = 62.ToString()  + "HZ"; break;
-                case 3: f1.Text = 125.ToString() + "HZ"; break;
-                case 4: f1.Text = 250.ToString() +"HZ"; break;
-                case 5: f1.Text = 500.ToString() +"HZ"; break;
-                case 6: f1.Text = 1000.ToString() + "HZ"; break;
-                case 7: f1.Text = 2000.ToString()  + "HZ"; break;
-                case 8: f1.Text = 4000.ToString()  + "HZ"; break;
-                case 9: f1.Text = 8000.ToString() + "HZ"; break;
-                case 10: f1.Text = 16000.ToString() + "HZ"; break;
+                case 1: f1.Text = "31HZ"; break;
+                case 2: f1.Text = "62HZ"; break;
+                case 3: f1.Text = "125HZ"; break;
+                case 4: f1.Text = "250HZ"; break;
+                case 5: f1.Text = "500HZ"; break;
+                case 6: f1.Text = "1000HZ"; break;
+                case 7: f1.Text = "2000HZ"; break;
+                case 8: f1.Text = "4000HZ"; break;
+                case 9: f1.Text = "8000HZ"; break;
+                case 10: f1.Text = "16000HZ"; break;
             }
         }
         /// <summary>
@@ -108,21 +108,21 @@ namespace SLMixerController
 
         private void LoadEffect(int Index)
         {
-            tbAudioGain1.Value = (int)(EffectSettingsInfo[Index].Registry1DbValue);
+            tbAudioGain1.Value = EffectSettingsInfo[Index].Registry1DbValue;
             // tbAudioGain1 is wired to Scroll, which assigning Value in code does not raise, so
             // its dB label is refreshed by hand. The other four bars use ValueChanged.
             tbPlayAudioGain_Scroll(tbAudioGain1, null);
-            tbAudioGain2.Value = (int)(EffectSettingsInfo[Index].Registry2DbValue);
-            tbAudioGain3.Value = (int)(EffectSettingsInfo[Index].Registry3DbValue);
-            tbAudioGain4.Value = (int)(EffectSettingsInfo[Index].Registry4DbValue);
-            tbAudioGain5.Value = (int)(EffectSettingsInfo[Index].Registry5DbValue);
+            tbAudioGain2.Value = EffectSettingsInfo[Index].Registry2DbValue;
+            tbAudioGain3.Value = EffectSettingsInfo[Index].Registry3DbValue;
+            tbAudioGain4.Value = EffectSettingsInfo[Index].Registry4DbValue;
+            tbAudioGain5.Value = EffectSettingsInfo[Index].Registry5DbValue;
 
-            knobControl1.Value = (int)(EffectSettingsInfo[Index].Registry1FreqValue);
-            knobControl2.Value = (int)(EffectSettingsInfo[Index].Registry2FreqValue);
-            knobControl3.Value = (int)(EffectSettingsInfo[Index].Registry3FreqValue);
-            knobControl4.Value = (int)(EffectSettingsInfo[Index].Registry4FreqValue);
-            knobControl5.Value = (int)(EffectSettingsInfo[Index].Registry5FreqValue);
-            AudioGain.Value = (int)(EffectSettingsInfo[Index].AudioGain);
+            knobControl1.Value = EffectSettingsInfo[Index].Registry1FreqValue;
+            knobControl2.Value = EffectSettingsInfo[Index].Registry2FreqValue;
+            knobControl3.Value = EffectSettingsInfo[Index].Registry3FreqValue;
+            knobControl4.Value = EffectSettingsInfo[Index].Registry4FreqValue;
+            knobControl5.Value = EffectSettingsInfo[Index].Registry5FreqValue;
+            AudioGain.Value = EffectSettingsInfo[Index].AudioGain;
             // DirectPass is inverted: 0 means the box is checked and 1 means unchecked. SaveEffect
             // and both packets use the same mapping.
             if (EffectSettingsInfo[Index].DirectPass == 0)
@@ -771,13 +771,13 @@ namespace SLMixerController
             {
                 if ((i - 2) % 5 == 0)
                 {
-                    gs.DrawLine(penGray, (float)5, (float)(i * (t * 4) + 5),
-                       (float)(pictureBox1.Width - 5), (float)(i * (t * 4) + 5));
+                    gs.DrawLine(penGray, 5, (float)(i * (t * 4) + 5),
+                       pictureBox1.Width - 5, (float)(i * (t * 4) + 5));
                 }
                 else
                 {
-                    gs.DrawLine(penGray, (float)5, (float)(i * (t * 4) + 5),
-                        (float)8, (float)(i * (t * 4) + 5));
+                    gs.DrawLine(penGray, 5, (float)(i * (t * 4) + 5),
+                        8, (float)(i * (t * 4) + 5));
                 }
 
             }
@@ -788,13 +788,13 @@ namespace SLMixerController
             {
                 if (i % 5 == 0)
                 {
-                    gs.DrawLine(penGray, (float)(i * (t * 2) + 5), (float)5,
-                       (float)(i * (t * 2) + 5), (float)(pictureBox1.Height - 5));
+                    gs.DrawLine(penGray, (float)(i * (t * 2) + 5), 5,
+                       (float)(i * (t * 2) + 5), pictureBox1.Height - 5);
                 }
                 else
                 {
-                    gs.DrawLine(penGray, (float)(i * (t * 2) + 5), (float)(pictureBox1.Height - 8),
-                        (float)(i * (t * 2) + 5), (float)(pictureBox1.Height - 5));
+                    gs.DrawLine(penGray, (float)(i * (t * 2) + 5), pictureBox1.Height - 8,
+                        (float)(i * (t * 2) + 5), pictureBox1.Height - 5);
                 }
 
 
@@ -873,7 +873,7 @@ namespace SLMixerController
             LabCol[10] = new Label();
             LabCol[10].Location = new Point(pictureBox1.Left + pictureBox1.Width - 12, h);
             LabCol[10].AutoSize = true;
-            LabCol[10].Text = 6.ToString();
+            LabCol[10].Text = "6";
             LabCol[10].Visible = true;
             LabCol[10].Parent = panel3;    
         }

@@ -364,18 +364,12 @@ namespace SLMixerController
         private void modeInit()
         {
             InitSignalName();
-            int iNum = 0;
-
-            iNum = 20;
-            if (iNum > 0)
+            for (int i = 1; i <= 20; i++)
             {
-                for (int i = 1; i <= iNum; i++)
-                {
-                    // Finds cmb01..cmb20 by their two-digit names anywhere in the form. Indexing
-                    // [0] throws if a name is missing.
-                    ComboBox cmb = (ComboBox)this.Controls.Find("cmb" + string.Format("{0:D2}", i), true)[0];
-                    cmb.SelectedValue = OutPutChannelType[i - 1];
-                }
+                // Finds cmb01..cmb20 by their two-digit names anywhere in the form. Indexing
+                // [0] throws if a name is missing.
+                ComboBox cmb = (ComboBox)this.Controls.Find("cmb" + string.Format("{0:D2}", i), true)[0];
+                cmb.SelectedValue = OutPutChannelType[i - 1];
             }
         }
 
@@ -465,22 +459,22 @@ namespace SLMixerController
             InitSyncMode();
 
             //播出
-            tbPlayAudioGain.Value = (int)BusSettingsInfo.PlayAudioGain;
+            tbPlayAudioGain.Value = BusSettingsInfo.PlayAudioGain;
             lbBus1.Text = BusSettingsInfo.PlayAudioGain.ToString();
             //热线
-            tbHotLineAudioGain.Value = (int)BusSettingsInfo.HotLineAudioGain;
+            tbHotLineAudioGain.Value = BusSettingsInfo.HotLineAudioGain;
             lbBus2.Text = BusSettingsInfo.HotLineAudioGain.ToString();
             //辅助
-            tbAuxAudioGain.Value = (int)BusSettingsInfo.AuxAudioGain;
+            tbAuxAudioGain.Value = BusSettingsInfo.AuxAudioGain;
             lbBus3.Text = BusSettingsInfo.AuxAudioGain.ToString();
             //主持人
-            tbMasterAudioGain.Value = (int)BusSettingsInfo.MasterAudioGain;
+            tbMasterAudioGain.Value = BusSettingsInfo.MasterAudioGain;
             lbBus6.Text = BusSettingsInfo.MasterAudioGain.ToString();
             //直播室
-            tbStudioAudioGain.Value = (int)BusSettingsInfo.StudioAudioGain;
+            tbStudioAudioGain.Value = BusSettingsInfo.StudioAudioGain;
             lbBus7.Text = BusSettingsInfo.StudioAudioGain.ToString();
             //导播
-            tbCtrlAudioGain.Value = (int)BusSettingsInfo.CtrlAudioGain;
+            tbCtrlAudioGain.Value = BusSettingsInfo.CtrlAudioGain;
             lbBus4.Text = BusSettingsInfo.CtrlAudioGain.ToString();
 
             cmbSyncMode.SelectedValue=BusSettingsInfo.SyncMode;
@@ -555,22 +549,22 @@ namespace SLMixerController
                         switch (j - 7)
                         {
                             case 1:
-                                inputScreen[i].PlayON = (bool)RowModel.Rows[i].Cells[j].Checked;
+                                inputScreen[i].PlayON = RowModel.Rows[i].Cells[j].Checked;
                                 break;
                             case 2:
-                                inputScreen[i].HotLineOn = (bool)RowModel.Rows[i].Cells[j].Checked;
+                                inputScreen[i].HotLineOn = RowModel.Rows[i].Cells[j].Checked;
                                 break;
                             case 3:
-                                inputScreen[i].AuxOn = (bool)RowModel.Rows[i].Cells[j].Checked;
+                                inputScreen[i].AuxOn = RowModel.Rows[i].Cells[j].Checked;
                                 break;
                             case 4:
-                                inputScreen[i].PreListen = (bool)RowModel.Rows[i].Cells[j].Checked;
+                                inputScreen[i].PreListen = RowModel.Rows[i].Cells[j].Checked;
                                 break;
                             case 5:
-                                inputScreen[i].Settings = (bool)RowModel.Rows[i].Cells[j].Checked;
+                                inputScreen[i].Settings = RowModel.Rows[i].Cells[j].Checked;
                                 break;
                             case 6:
-                                inputScreen[i].ChannelOn = (bool)RowModel.Rows[i].Cells[j].Checked;
+                                inputScreen[i].ChannelOn = RowModel.Rows[i].Cells[j].Checked;
                                 break;
                             case 7:
                                inputScreen[i].Effect = RowModel.Rows[i].Cells[j].Text;
@@ -695,17 +689,17 @@ namespace SLMixerController
             }
             
             //输出增益设置
-            tbPlayAudioGain.Value = (int)ScreenConfig.m_BusSettings.PlayAudioGain;
+            tbPlayAudioGain.Value = ScreenConfig.m_BusSettings.PlayAudioGain;
             lbBus1.Text = ScreenConfig.m_BusSettings.PlayAudioGain.ToString();
-            tbHotLineAudioGain.Value = (int)ScreenConfig.m_BusSettings.HotLineAudioGain;
+            tbHotLineAudioGain.Value = ScreenConfig.m_BusSettings.HotLineAudioGain;
             lbBus2.Text = ScreenConfig.m_BusSettings.HotLineAudioGain.ToString();
-            tbAuxAudioGain.Value = (int)ScreenConfig.m_BusSettings.AuxAudioGain;
+            tbAuxAudioGain.Value = ScreenConfig.m_BusSettings.AuxAudioGain;
             lbBus3.Text = ScreenConfig.m_BusSettings.AuxAudioGain.ToString();
-            tbMasterAudioGain.Value = (int)ScreenConfig.m_BusSettings.MasterAudioGain;
+            tbMasterAudioGain.Value = ScreenConfig.m_BusSettings.MasterAudioGain;
             lbBus6.Text = ScreenConfig.m_BusSettings.MasterAudioGain.ToString();
-            tbStudioAudioGain.Value = (int)ScreenConfig.m_BusSettings.StudioAudioGain;
+            tbStudioAudioGain.Value = ScreenConfig.m_BusSettings.StudioAudioGain;
             lbBus7.Text = ScreenConfig.m_BusSettings.StudioAudioGain.ToString();
-            tbCtrlAudioGain.Value = (int)ScreenConfig.m_BusSettings.CtrlAudioGain;
+            tbCtrlAudioGain.Value = ScreenConfig.m_BusSettings.CtrlAudioGain;
             lbBus4.Text = ScreenConfig.m_BusSettings.CtrlAudioGain.ToString();
             cmbSyncMode.SelectedValue=ScreenConfig.m_BusSettings.SyncMode;
 

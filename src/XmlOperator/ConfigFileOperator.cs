@@ -93,8 +93,7 @@ namespace XmlOperator
             signalX.SetAttribute("FaderAddr", Convert.ToString(signal.FaderAddress));
             // Appending "" turns a null name into an empty string, so the name attribute is always
             // written.
-            string tempstr = signal.SignalName+"";
-            signalX .SetAttribute("name", Convert.ToString(tempstr));
+            signalX.SetAttribute("name", signal.SignalName + "");
             signalX.SetAttribute("type", Convert.ToString(signal.SignalType));
             signalX.SetAttribute("address", Convert.ToString(signal.SignalAddress));
 
@@ -155,7 +154,6 @@ namespace XmlOperator
         
             // 遍历InputSettings节点
             XmlNodeList NodeList;
-            int j = 0;
             
             NodeList = m_xmlBase.SelectNodes("Configuration/InputSettings/Signal");
             foreach (XmlNode tmp in NodeList)
@@ -177,7 +175,6 @@ namespace XmlOperator
                     signal.AddVoltage= Convert.ToInt32(tmp.ChildNodes[1].InnerText);
                     signal.Position  = Convert.ToInt32(tmp.ChildNodes[2].InnerText);
                     list[ signal.index ] = signal;
-                    j++;
                 }
                 catch
                 {

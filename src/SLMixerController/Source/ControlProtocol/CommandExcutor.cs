@@ -199,7 +199,7 @@ namespace SLMixerController.Source.ControlProtocol
                             if (sPort == null)
                             {
                                 m_socket.ReceiveTimeout = cmd.TimeOut;
-                                nReceive = (int)m_socket.Receive(buffer);
+                                nReceive = m_socket.Receive(buffer);
                             }
                             else
                             {

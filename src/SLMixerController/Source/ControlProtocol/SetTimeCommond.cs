@@ -50,7 +50,6 @@ namespace SLMixerController.Source.ControlProtocol
             }
             codes[6] = (byte)iSum;
             codes[7] = 0xee;
-            codes.CopyTo(codes, 0);
         }
 
         public string GetCmdString()
