@@ -111,7 +111,7 @@ namespace SLMixerController
                 string strLoadInfo = theFile.ReadLine();
                 string[] strList;
                 string strArTime = string.Empty;
-                int Layerindex = 0;
+                int ProgramIndex = 0;
                 // Importing replaces whatever the table held.
                 RowModel.Rows.Clear();
                 // Reading stops at the first empty line or at end of file.
@@ -126,9 +126,9 @@ namespace SLMixerController
                         {
                             // Only kept live rows are counted, so numbering runs 1, 2, 3 with
                             // other lines skipped.
-                            Layerindex++;
+                            ProgramIndex++;
                             XPTable.Models.Row row = new XPTable.Models.Row();
-                            row.Cells.Add(new Cell(Layerindex.ToString()));
+                            row.Cells.Add(new Cell(ProgramIndex.ToString()));
                             row.Cells.Add(new Cell(strList[3]));
                             strArTime = strList[4];
                             // Only the first eight characters, hh:mm:ss, are shown as the start.
@@ -200,23 +200,23 @@ namespace SLMixerController
 
             int iloadLIndex = 0;
             RowModel.Rows.Clear();
-            XmlNodeList LayerList = m_xmlPlaylist.SelectNodes("PlayList/Program");
-            XmlNode LayerNode = null;
-            foreach (XmlNode xNode in LayerList)
+            XmlNodeList ProgramList = m_xmlPlaylist.SelectNodes("PlayList/Program");
+            XmlNode ProgramNode = null;
+            foreach (XmlNode xNode in ProgramList)
             {
                 if (xNode.Attributes["index"].Value == (iloadLIndex + 1).ToString())
                 {
-                    LayerNode = xNode;
+                    ProgramNode = xNode;
                 }
 
-                if (LayerNode == xNode)
+                if (ProgramNode == xNode)
                 {
                     iloadLIndex++;
                     XPTable.Models.Row row = new XPTable.Models.Row();
                     row.Cells.Add(new Cell(iloadLIndex.ToString()));
                     row.Cells.Add(new Cell(xNode.Attributes["name"].Value));
                    
-                    foreach (XmlNode xSubNode in LayerNode.ChildNodes)
+                    foreach (XmlNode xSubNode in ProgramNode.ChildNodes)
                     {
                         // A child without start or end keeps any cell added before the failure and
                         // adds nothing more.
